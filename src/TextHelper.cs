@@ -74,16 +74,16 @@ namespace WordsFinder.Classes
 
 
         /// <summary>
-        /// Skips leading separators, then takes characters up to the next one. Trailing separators
-        /// can leave an empty string as the last word before null is returned.
+        /// Skips leading separators, then takes characters up to the next one. Returns null once
+        /// only separators are left.
         /// </summary>
         public string getNextWord()
         {
-            if (currentPosition == text.Length)
-                return null;
-
             while (currentPosition < text.Length && wordSeparators.Contains(text[currentPosition]))
                 currentPosition++;
+
+            if (currentPosition == text.Length)
+                return null;
 
             previousPosition = currentPosition;
 

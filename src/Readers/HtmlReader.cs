@@ -1,9 +1,11 @@
 using System.IO;
+using HtmlAgilityPack;
 
 namespace WordsFinder.Classes.Readers
 {
     /// <summary>
-    /// Returns null whether or not the file exists.
+    /// Returns the file's text without its markup, entities decoded; null when the file does not
+    /// exist.
     /// </summary>
     internal class HtmlReader : IDocumentReader
     {
@@ -19,7 +21,9 @@ namespace WordsFinder.Classes.Readers
 
             if (!File.Exists(filePath))
                 return null;
-            return null;
+            var document = new HtmlDocument();
+            document.LoadHtml(File.ReadAllText(filePath));
+            return HtmlEntity.DeEntitize(document.DocumentNode.InnerText);
         }
     }
 }

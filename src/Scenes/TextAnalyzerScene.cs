@@ -190,26 +190,26 @@ namespace WordsFinder.Classes.Scenes
                 {
                     string currentSentance = sentanceHelper.getCurrentString().ToLower();
 
-                    // For each sentence every word item is tried in turn, and the words are
-                    // counted again on every pass, so NumberOfWords grows by the sentence's word
-                    // count times the number of word items.
+                    // The sentence's words are counted once, whatever the number of word items.
+                    TextHelper countHelper = new TextHelper(sentanceHelper.getCurrentString());
+                    while (countHelper.getNextWord() != null)
+                    {
+                        text.NumberOfWords++;
+                    }
+
+                    // For each sentence every word item is tried in turn.
                     foreach (DbWordItem wordItem in wordItems)
                     {
                         TextHelper wordHelper = new TextHelper(sentanceHelper.getCurrentString());
 
                         // The lowercased sentence is checked first so that a word-by-word scan is
-                        // skipped when the item cannot occur; the words are still counted.
+                        // skipped when the item cannot occur.
                         if (!currentSentance.Contains(wordItem.ItemValue.ToLower()))
                         {
-                            while (wordHelper.getNextWord() != null)
-                            {
-                                text.NumberOfWords++;
-                            }
                             continue;
                         }
                         while (wordHelper.getNextWord() != null)
                         {
-                            text.NumberOfWords++;
                             // Only words longer than four characters are matched, so a bare item
                             // such as a short prefix on its own is not recorded.
                             if (wordHelper.getCurrentString().Length > 4 && wordHelper.getCurrentString().ToLower().Contains(wordItem.ItemValue.ToLower()))
