@@ -1,11 +1,12 @@
 using System.IO;
+using System.Linq;
 using HtmlAgilityPack;
 
 namespace WordsFinder.Classes.Readers
 {
     /// <summary>
-    /// Returns the file's text without its markup, entities decoded; null when the file does not
-    /// exist.
+    /// Returns the file's text without its markup, scripts and styles, its pieces joined by spaces
+    /// and entities decoded; null when the file does not exist.
     /// </summary>
     internal class HtmlReader : IDocumentReader
     {
@@ -23,7 +24,8 @@ namespace WordsFinder.Classes.Readers
                 return null;
             var document = new HtmlDocument();
             document.LoadHtml(File.ReadAllText(filePath));
-            return HtmlEntity.DeEntitize(document.DocumentNode.InnerText);
+            var textNodes = document.DocumentNode.Descendants("#text").Where(node => node.ParentNode.Name != "script" && node.ParentNode.Name != "style");
+            return HtmlEntity.DeEntitize(string.Join(" ", textNodes.Select(node => node.InnerText)));
         }
     }
 }

@@ -5,7 +5,7 @@ using UglyToad.PdfPig;
 namespace WordsFinder.Classes.Readers
 {
     /// <summary>
-    /// Returns the text of all the pages of a PDF file, a page a line.
+    /// Returns the text of all the pages of a PDF file, its words joined by spaces, a page a line.
     /// </summary>
     class PdfReader : IDocumentReader
     {
@@ -20,7 +20,7 @@ namespace WordsFinder.Classes.Readers
         {
             using (PdfDocument document = PdfDocument.Open(filePath))
             {
-                return string.Join(Environment.NewLine, document.GetPages().Select(page => page.Text));
+                return string.Join(Environment.NewLine, document.GetPages().Select(page => string.Join(" ", page.GetWords().Select(word => word.Text))));
             }
         }
     }

@@ -37,6 +37,7 @@ namespace WordsFinder.Classes.Scenes
             // listBoxWordItems
             // 
             this.listBoxWordItems.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listBoxWordItems.IntegralHeight = false;
             this.listBoxWordItems.Name = "listBoxWordItems";
             this.listBoxWordItems.TabIndex = 0;
             // 
