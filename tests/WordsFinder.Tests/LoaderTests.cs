@@ -13,7 +13,6 @@ namespace WordsFinder.Tests
     public class LoaderTests : TestSupport
     {
         private const string Text = "Перше речення. Друге речення.";
-        private static readonly string Folder = Path.Combine(Application.StartupPath, "files");
 
         /// <summary>
         /// Types the link into the loader, presses "Опрацювати" and returns the text that the

@@ -8,9 +8,8 @@ using Xunit;
 
 namespace WordsFinder.Tests
 {
-    public class ReaderTests
+    public class ReaderTests : TestSupport
     {
-        private static readonly string Folder = Path.Combine(System.Windows.Forms.Application.StartupPath, "files");
 
         [Theory]
         [InlineData("txt")]
@@ -19,7 +18,6 @@ namespace WordsFinder.Tests
         [InlineData("pdf")]
         public void EveryListedKindIsReadThroughGetReader(string extension)
         {
-            Directory.CreateDirectory(Folder);
             string path = Path.Combine(Folder, "reader." + extension);
             File.Delete(path);
             switch (extension)

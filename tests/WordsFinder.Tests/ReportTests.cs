@@ -28,7 +28,7 @@ namespace WordsFinder.Tests
                 Add(new DbWordsAndWordItems { WordId = word.Id, WordItemId = item.Id });
                 Add(new DbWordsAndSentences { WordId = word.Id, SentanceId = sentence.Id });
             }
-            string fileName = Path.Combine(Application.StartupPath, "files", "report." + extension);
+            string fileName = Path.Combine(Folder, "report." + extension);
             DateTime start = DateTime.Now.AddSeconds(-1);
 
             var writer = IOManager.GetWriter(fileName);

@@ -18,6 +18,8 @@ namespace WordsFinder.Tests
     /// </summary>
     public abstract class TestSupport
     {
+        protected static readonly string Folder = Path.Combine(Application.StartupPath, "files");
+
         protected TestSupport()
         {
             foreach (var folder in new[] { "images", "files" })
