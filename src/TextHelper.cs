@@ -22,10 +22,11 @@ namespace WordsFinder.Classes
 
         static char[] sentenceSeparators = new[] { '.', '!', '?' };
         /// <summary>
-        /// Sentence endings also split words, so "end." yields "end" without the dot.
+        /// Sentence endings, tabs and line breaks also split words, so "end." yields "end" without
+        /// the dot.
         /// </summary>
         static char[] wordSeparators = new[]{
-            (char)160, (char)32, ',',';',':','\"'
+            (char)160, (char)32, '\t', '\r', '\n', ',',';',':','\"'
            ,'<','(','[','{'
            ,'>',')',']','}'
         }.Concat(sentenceSeparators).ToArray();
@@ -118,8 +119,8 @@ namespace WordsFinder.Classes
         }
 
         /// <summary>
-        /// Blocks until the program opened for the file exits, then returns the file's text as the
-        /// user left it. Empty lines are dropped when typing the text in.
+        /// Blocks until the program opened for the file exits, if a new one was started, then
+        /// returns the file's text as it is then. Empty lines are dropped when typing the text in.
         /// </summary>
         public static string EditTextInMSWord(string text)
         {
@@ -149,8 +150,10 @@ namespace WordsFinder.Classes
             appWord.Quit(ref missing, ref missing, ref missing);
 
             var proc = Process.Start(docFileName);
-            // Process.Start can return null when the file is handed to an already running process.
-            proc.WaitForExit();
+            // Process.Start returns null when the file is handed to an already running process,
+            // and then there is no process to wait for.
+            if (proc != null)
+                proc.WaitForExit();
             return new WordReader(docFileName).ReadDocument();
         }
 

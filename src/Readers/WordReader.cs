@@ -26,17 +26,23 @@ namespace WordsFinder.Classes.Readers
             object isVisible = false;
             String text = null;
             Application winword = new ApplicationClass();
-            winword.Documents.Open(ref documentFilePath, ref missing, ref isReadOnly, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref isVisible, ref missing, ref missing, ref missing, ref missing);
-            if (winword.Selection != null)
+            try
             {
-                object missingStart = winword.Selection.Document.Content.Start;
-                object missingEnd = winword.Selection.Document.Content.End;
-                winword.Selection.Document.Range(ref missingStart, ref missingEnd).Select();
-                text = winword.Selection.Text;
+                winword.Documents.Open(ref documentFilePath, ref missing, ref isReadOnly, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref isVisible, ref missing, ref missing, ref missing, ref missing);
+                if (winword.Selection != null)
+                {
+                    object missingStart = winword.Selection.Document.Content.Start;
+                    object missingEnd = winword.Selection.Document.Content.End;
+                    winword.Selection.Document.Range(ref missingStart, ref missingEnd).Select();
+                    text = winword.Selection.Text;
+                }
             }
-            // Word is closed in every case where Open succeeds, so no instance stays running after
-            // a read.
-            winword.Quit(ref missing, ref missing, ref missing);
+            finally
+            {
+                // Word is closed even when Open or the selection fails, so no instance stays
+                // running after a read.
+                winword.Quit(ref missing, ref missing, ref missing);
+            }
             return text;
         }
     }

@@ -217,11 +217,11 @@ namespace WordsFinder.Classes.Scenes
                                 //Sentance -------->
                                 var sentances = DbRepository.GetRepository.All<DbSentence>().ToList();
                                 DbSentence sentance = null;
-                                // Single throws if two stored sentences share the same text, so
-                                // sentence values are expected to stay unique.
-                                if (sentance == null && sentances.Any(s => s.SentanceValue == sentanceHelper.getCurrentString()))
+                                // A sentence is looked up within its own text, so each text keeps
+                                // one row per sentence value and Single finds at most one.
+                                if (sentance == null && sentances.Any(s => s.SentanceValue == sentanceHelper.getCurrentString() && s.TextId == text.Id))
                                 {
-                                    sentance = sentances.Single(s => s.SentanceValue == sentanceHelper.getCurrentString());
+                                    sentance = sentances.Single(s => s.SentanceValue == sentanceHelper.getCurrentString() && s.TextId == text.Id);
                                 }
                                 if (sentance == null)
                                 {
@@ -259,9 +259,8 @@ namespace WordsFinder.Classes.Scenes
 
                     }
                 }
-                // Reads the label directly from the worker thread rather than through
-                // GetLabelText; the value is parsed back as the processed count.
-                string txt = (int.Parse(labelProcessedTextNumber.Text) + 1).ToString();
+                // The label is read through GetLabelText and parsed back as the processed count.
+                string txt = (int.Parse(GetLabelText(labelProcessedTextNumber)) + 1).ToString();
                 SetLabelText(labelProcessedTextNumber, txt);
 
                 // The word count is saved only after all sentences of the text are processed.
@@ -272,11 +271,14 @@ namespace WordsFinder.Classes.Scenes
         }
 
         /// <summary>
-        /// Stops the worker thread when the scene is disposed through the interface.
+        /// Stops the worker thread, if the scene was loaded, and disposes the control when the
+        /// scene is disposed through the interface.
         /// </summary>
         void IDisposable.Dispose()
         {
-            processingThread.Abort();
+            if (processingThread != null)
+                processingThread.Abort();
+            Dispose();
         }
     }
 }

@@ -89,7 +89,7 @@ namespace WordsFinder.Classes.Scenes
                 var form = (ParentForm as FormMain);
                 form.ChangeScene(nextScene);   
             }
-            else if (schemes.Contains(uri.Scheme) && IOManager.ReaderSupportedExtensions.Contains(extension.Substring(1)))
+            else if (schemes.Contains(uri.Scheme) && IOManager.ReaderSupportedExtensions.Contains(extension.TrimStart('.')))
             {
                 groupBoxFileLoading.Visible = true;
                 progressBar1.Value = 0;
@@ -115,6 +115,7 @@ namespace WordsFinder.Classes.Scenes
                 // The size label stays empty when the server sends no Content-Length.
                 if (long.TryParse(responde.Headers.Get("Content-Length"), out fileSizeLong))
                     labelFileSize.Text = NormalizedSize(fileSizeLong);
+                responde.Close();
 
                 string filePath = Path.Combine(Application.StartupPath + "\\files\\", this.fileName);
                 string temporaryFile = Path.Combine(Application.StartupPath + "\\files\\", this.temporaryFileName);
@@ -143,11 +144,17 @@ namespace WordsFinder.Classes.Scenes
 
 
         /// <summary>
-        /// Runs whether the download finished, failed or was cancelled; e.Error is not checked
-        /// before moving the file.
+        /// Runs whether the download finished, failed or was cancelled; a failed or cancelled
+        /// download is logged and its file is not moved or read.
         /// </summary>
         void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                groupBoxFileLoading.Visible = false;
+                Program.WriteLog(e.Error != null ? e.Error.Message : "Download cancelled");
+                return;
+            }
             var tempFilePath = Path.Combine(Application.StartupPath + "\\files\\", this.temporaryFileName);
             var filePath = Path.Combine(Application.StartupPath + "\\files\\", this.fileName);
             File.Move(tempFilePath, filePath);

@@ -123,6 +123,8 @@ namespace WordsFinder.Classes.Writers
                 zgc.GraphPane.Draw(imageGraph);
             }
             image.Save(imagePath);
+            image.Dispose();
+            zgc.Dispose();
             return true;
         }
 
@@ -147,16 +149,18 @@ namespace WordsFinder.Classes.Writers
         }
 
         /// <summary>
-        /// Saves the document and closes Word; Dispose quits Word again if application was set.
+        /// Saves the document and closes Word; Dispose quits Word only if a failure kept EndWrite
+        /// from doing so.
         /// </summary>
         public override void EndWrite()
         {
             document.Save();
             application.Quit(ref missing, ref missing, ref missing);
+            application = null;
         }
 
 
-        public void Dispose()
+        public override void Dispose()
         {
             if (application != null)
             {

@@ -35,5 +35,21 @@ namespace WordsFinder.Tests
             var texts = DbRepository.GetRepository.All<DbText>().ToList();
             Assert.Equal(new int?[] { 4, 5 }, texts.Select(t => t.NumberOfWords));
         }
+
+        [Fact]
+        public void SentenceSharedByTwoTextsIsStoredForEachText()
+        {
+            var first = Add(new DbText { FullText = "Переказ готовий.", Description = "перший", Year = 1990 });
+            var second = Add(new DbText { FullText = "Переказ готовий.", Description = "другий", Year = 2000 });
+            Add(new DbWordItem { ItemValue = "пере", Type = WordItemType.Prefix });
+
+            using (var form = ShowForm(new TextAnalyzerScene()))
+            {
+                WaitFor(() => CurrentScene(form) is WordTypeChandingScene);
+            }
+
+            int wordId = DbRepository.GetRepository.All<DbWord>().Single().Id;
+            Assert.Equal(new[] { first.Id, second.Id }, DbWordsAndSentences.GetSentancesByWordId(wordId).Select(s => s.TextId));
+        }
     }
 }

@@ -20,6 +20,7 @@ namespace WordsFinder.Tests
         {
             Assert.Equal(new[] { "Чому?!", "Тому.", "Без крапки" }, Split("Чому?! Тому. Без крапки", false));
             Assert.Equal(new[] { "Один", "два" }, Split("Один два.", true));
+            Assert.Equal(new[] { "Розділ", "перше", "речення" }, Split("Розділ\r\nперше\tречення", true));
             Assert.Equal(new[] { "Слово", "друге", "третє" }, Split(" (Слово), \"друге\"; третє!  ", true));
             Assert.Empty(Split(" . ", true));
         }
