@@ -68,9 +68,9 @@ namespace WordsFinder.Classes
             return Normalize(result.ToString().Trim());
         }
 
-        private string Normalize(string p)
+        private string Normalize(string value)
         {
-            return p;
+            return value;
         }
 
 

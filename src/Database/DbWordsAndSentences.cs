@@ -17,8 +17,8 @@ namespace WordsFinder.Classes.Database
         public static List<DbWord> GetWordsBySentaceId(int sentanceId)
         {
             List<DbWord> words = new List<DbWord>();
-            var aLinks = DbRepository.GetRepository.All<DbWordsAndSentences>().Where(link => link.SentanceId == sentanceId);
-            words.AddRange(DbRepository.GetRepository.All<DbWord>().AsEnumerable().Where((word) => aLinks.Any((aItem) => aItem.WordId == word.Id)));
+            var links = DbRepository.GetRepository.All<DbWordsAndSentences>().Where(link => link.SentanceId == sentanceId);
+            words.AddRange(DbRepository.GetRepository.All<DbWord>().AsEnumerable().Where((word) => links.Any((link) => link.WordId == word.Id)));
             return words;
         }
 
@@ -29,8 +29,8 @@ namespace WordsFinder.Classes.Database
         public static List<DbSentence> GetSentancesByWordId(int wordId)
         {
             List<DbSentence> sentances = new List<DbSentence>();
-            var aLinks = DbRepository.GetRepository.All<DbWordsAndSentences>().Where(link => link.WordId == wordId);
-            sentances.AddRange(DbRepository.GetRepository.All<DbSentence>().AsEnumerable().Where((sentance) => aLinks.Any((aItem) => aItem.SentanceId == sentance.Id)));
+            var links = DbRepository.GetRepository.All<DbWordsAndSentences>().Where(link => link.WordId == wordId);
+            sentances.AddRange(DbRepository.GetRepository.All<DbSentence>().AsEnumerable().Where((sentance) => links.Any((link) => link.SentanceId == sentance.Id)));
             return sentances;
         }
     }

@@ -16,7 +16,7 @@ namespace WordsFinder.Classes.Database
         {
             var result = new List<DbWord>();
             var wordWordItemLinks = DbRepository.GetRepository.All<DbWordsAndWordItems>().Where(link => link.WordItemId == wordItemId);
-            result.AddRange( DbRepository.GetRepository.All<DbWord>().Where(word => wordWordItemLinks.Any(aItem => aItem.WordId == word.Id)));
+            result.AddRange( DbRepository.GetRepository.All<DbWord>().Where(word => wordWordItemLinks.Any(link => link.WordId == word.Id)));
             return result;
         }
 
@@ -28,7 +28,7 @@ namespace WordsFinder.Classes.Database
         {
             var result = new List<DbWordItem>();
             var wordWordItemLinks = DbRepository.GetRepository.All<DbWordsAndWordItems>().Where(link => link.WordId == wordId);
-            result.AddRange(DbRepository.GetRepository.All<DbWordItem>().Where(wordItem => wordWordItemLinks.Any(aItem => aItem.WordItemId == wordItem.Id)));
+            result.AddRange(DbRepository.GetRepository.All<DbWordItem>().Where(wordItem => wordWordItemLinks.Any(link => link.WordItemId == wordItem.Id)));
             return result;
         }
 

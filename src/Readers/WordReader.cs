@@ -31,9 +31,9 @@ namespace WordsFinder.Classes.Readers
                 winword.Documents.Open(ref documentFilePath, ref missing, ref isReadOnly, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref isVisible, ref missing, ref missing, ref missing, ref missing);
                 if (winword.Selection != null)
                 {
-                    object missingStart = winword.Selection.Document.Content.Start;
-                    object missingEnd = winword.Selection.Document.Content.End;
-                    winword.Selection.Document.Range(ref missingStart, ref missingEnd).Select();
+                    object contentStart = winword.Selection.Document.Content.Start;
+                    object contentEnd = winword.Selection.Document.Content.End;
+                    winword.Selection.Document.Range(ref contentStart, ref contentEnd).Select();
                     text = winword.Selection.Text;
                 }
             }

@@ -101,10 +101,10 @@ namespace WordsFinder.Classes.Scenes
                 // downloading; if it fails the download is not started.
                 var request = HttpWebRequest.Create(uri);
                 request.Method = "HEAD";
-                WebResponse responde = null;
+                WebResponse response = null;
                 try
                 {
-                    responde = request.GetResponse();
+                    response = request.GetResponse();
                 }
                 catch (Exception ex)
                 {
@@ -113,9 +113,9 @@ namespace WordsFinder.Classes.Scenes
                 }
 
                 // The size label stays empty when the server sends no Content-Length.
-                if (long.TryParse(responde.Headers.Get("Content-Length"), out fileSizeLong))
+                if (long.TryParse(response.Headers.Get("Content-Length"), out fileSizeLong))
                     labelFileSize.Text = NormalizedSize(fileSizeLong);
-                responde.Close();
+                response.Close();
 
                 string filePath = Path.Combine(Application.StartupPath + "\\files\\", this.fileName);
                 string temporaryFile = Path.Combine(Application.StartupPath + "\\files\\", this.temporaryFileName);
