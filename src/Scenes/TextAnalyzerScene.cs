@@ -260,8 +260,7 @@ namespace WordsFinder.Classes.Scenes
                     }
                 }
                 // The label is read through GetLabelText and parsed back as the processed count.
-                string txt = (int.Parse(GetLabelText(labelProcessedTextNumber)) + 1).ToString();
-                SetLabelText(labelProcessedTextNumber, txt);
+                SetLabelText(labelProcessedTextNumber, (int.Parse(GetLabelText(labelProcessedTextNumber)) + 1).ToString());
 
                 // The word count is saved only after all sentences of the text are processed.
                 DbRepository.GetRepository.Update(text);

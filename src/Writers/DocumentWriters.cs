@@ -91,12 +91,11 @@ namespace WordsFinder.Classes.Writers
                 // иницилизируем записывающий класс потока
                 BeginWrite();
 
-                DbWordItem[] wordItems = DbRepository.GetRepository.All<DbWordItem>().ToArray();
                 DbWordItem[] items = DbRepository.GetRepository.All<DbWordItem>().ToArray();
 
                 // The progress total is the number of particles, matching one
                 // OnProcessStateChanged call per particle below.
-                OnBeginProcessing(wordItems.Length);
+                OnBeginProcessing(items.Length);
 
                 foreach (var item in items)
                 {

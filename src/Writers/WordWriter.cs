@@ -33,9 +33,8 @@ namespace WordsFinder.Classes.Writers
             object file = FileName;
             object isReadOnly = false;
             object isVisible = true;
-            object replace = Missing.Value;
             application = new ApplicationClass();
-            document = application.Documents.Open(ref file, ref replace, ref isReadOnly, ref replace, ref replace, ref replace, ref replace, ref replace, ref replace, ref replace, ref replace, ref isVisible, ref replace, ref replace, ref replace, ref replace);
+            document = application.Documents.Open(ref file, ref missing, ref isReadOnly, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref isVisible, ref missing, ref missing, ref missing, ref missing);
         }
 
 
@@ -101,7 +100,7 @@ namespace WordsFinder.Classes.Writers
             var list = new ZedGraph.PointPairList();
             foreach (var item in frequency)
             {
-                list.Add(item.Key, (double)item.Value);
+                list.Add(item.Key, item.Value);
             }
 
             // Both axes get a margin of 2 around the data, clamped at 0; years 1990 to 2000 with
